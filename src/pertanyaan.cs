@@ -13,7 +13,7 @@ public class pertanyaan : MonoBehaviour {
 	public int kesempatanBenar;
 
 	private string soal;
-	private string strjawaban;
+	private string strjawaban = string.Empty;
 	private string[] jawaban;
 	private string[] jawabanMungkin;
 	private int[] nilai;
@@ -160,18 +160,18 @@ public class pertanyaan : MonoBehaviour {
 				"adelaide", "melbourne", "perth", "brisbane", "rawon", "soto", "krengsengan", "pecel", "kari ayam", "sayur lodeh", // 38-47
 
 				"ujian", "kuliah", "pacaran", "ibadah", "tidur", "rapat", "1 bulan", "3 bulan", "6 bulan", "2 minggu", // 48-57
-				"1 tahun", "bertahun-tahun", "mawar", "kembang sepatu", "soka", "jengger ayam", "anturium", "kucing", "anjing", "burung", // 58-67
-				"ikan", "kelinci", "hamster", "gunung", "sawah", "rumah", "pondok", "jembatan kecil", "bukit", "ngurah rai", // 68-77
-				"soekarno hatta", "polonia", "juanda", "adi sucipto", "ishwahyudi", "punggung", "dada", "kupu-kupu", "katak", "batu", // 78-87
-				"bebas", "bodo", "kebaya", "ulos", "batik", "guntiang cino", "surjan", "kopi", "teh", "coklat", // 88-97
-				"karet", "lada", "cengkeh", "berlian", "intan", "mutiara", "jamrud", "permata", "delima", "bioskop", // 98-107
-				"pantai", "warnet", "restorant", "rumah", "toilet", "uang", "keluarga", "liburan", "kekasih", "anak", // 108-117
-				"hadiah", "cina", "taiwan", "korea utara", "korea selatan", "mongolia", "rumah", "bunga", "hewan", "manusia", // 118-127
-				"pemandangan", "tulisan ", "tidur", "belajar", "baca buku", "telpon", "dengerin musik", "seks", "pemuda", "mati", // 128-137
-				"serapah", "pocong", "langit", "demi tuhan", "gunung", "perahu", "legenda", "dayang sumbi", "durhaka", "tangkuban", // 138-147
-				"kepiting", "anjing laut", "pelikan", "penyu", "bintang laut", "singa laut", "garpu", "sendok", "sumpit", "tusuk gigi", // 148-157
-				"kecap", "saos", "gula", "garam", "coklat", "bumbu", "pupuk", "tepung", "iklan", "zodiak", // 158-167
-				"cerita", "berita", "foto", "artikel", "fisika", "matematika", "bahasa indonesia", "agama", "ppkn", "akuntansi", // 168-177
+				"1 tahun", "bertahun-tahun", "mawar", "kembang sepatu", "soka", "jengger ayam", "anturium", "tulip", "kucing", "anjing", "burung", // 58-68
+				"ikan", "kelinci", "hamster", "gunung", "sawah", "rumah", "pondok", "jembatan kecil", "bukit", "ngurah rai", // 69-78
+				"soekarno hatta", "polonia", "juanda", "adi sucipto", "ishwahyudi", "punggung", "dada", "kupu-kupu", "katak", "batu", // 79-88
+				"bebas", "bodo", "kebaya", "ulos", "batik", "guntiang cino", "surjan", "kopi", "teh", "coklat", // 89-98
+				"karet", "lada", "cengkeh", "berlian", "intan", "mutiara", "jamrud", "permata", "delima", "bioskop", // 99-108
+				"pantai", "warnet", "restorant", "rumah", "toilet", "uang", "keluarga", "liburan", "kekasih", "anak", // 109-118
+				"hadiah", "cina", "taiwan", "korea utara", "korea selatan", "mongolia", "jepang", "rumah", "bunga", "hewan", "manusia", // 119-129
+				"pemandangan", "tulisan", "tidur", "belajar", "baca buku", "telpon", "dengerin musik", "seks", "pemuda", "mati", // 130-139
+				"serapah", "pocong", "langit", "demi tuhan", "gunung", "perahu", "legenda", "dayang sumbi", "durhaka", "tangkuban", // 140-149
+				"kepiting", "anjing laut", "pelikan", "penyu", "bintang laut", "singa laut", "garpu", "sendok", "sumpit", "tusuk gigi", // 150-159
+				"kecap", "saos", "gula", "garam", "coklat", "bumbu", "pupuk", "tepung", "iklan", "zodiak", // 160-169
+				"cerita", "berita", "foto", "artikel", "fisika", "matematika", "bahasa indonesia", "agama", "ppkn", "akuntansi", // 170-179
 			};
 		} else if (idPertanyaan == 3) {
 			jawabanMungkin = new string[]{
@@ -309,13 +309,13 @@ public class pertanyaan : MonoBehaviour {
 			// Each round draws only from its own block of question ids: round 1 uses cases 1–30,
 			// round 2 uses 31–60 and round 3 uses 61–85. The board layout in Start expects 7, 6
 			// and 5 answers for those rounds.
-			idPertanyaanku = UnityEngine.Random.Range(1,30);
+			idPertanyaanku = UnityEngine.Random.Range(1,31);
 			break;
 		case 2:
-			idPertanyaanku = UnityEngine.Random.Range(31,60);
+			idPertanyaanku = UnityEngine.Random.Range(31,61);
 			break;
 		case 3:
-			idPertanyaanku = UnityEngine.Random.Range(61,85);
+			idPertanyaanku = UnityEngine.Random.Range(61,86);
 			break;
 		}
 
@@ -540,7 +540,7 @@ public class pertanyaan : MonoBehaviour {
 			break;
 		case 41:
 			this.soal = "Bunga apa yang biasanya berwarna merah?";
-			jawaban = new string[]{  "mawar" ,"kembang sepatu", "soka", "jengger ayam", "anturium"}; 
+			jawaban = new string[]{  "mawar" ,"kembang sepatu", "soka", "jengger ayam", "anturium", "tulip"}; 
 			nilai = new int[]{30,19,18,11,12,10}; 
 			break;
 		case 42:
@@ -590,12 +590,12 @@ public class pertanyaan : MonoBehaviour {
 			break;
 		case 51:
 			this.soal = "Sebutkan negara yang berada di asia timur?";
-			jawaban = new string[]{   "cina", "taiwan", "korea utara","korea selatan", "mongolia"}; 
+			jawaban = new string[]{   "cina", "taiwan", "korea utara","korea selatan", "mongolia", "jepang"}; 
 			nilai = new int[]{29,20,18,15,10,8}; 
 			break;
 		case 52:
 			this.soal = "Objek yang biasanya dijadikan lukisan?";
-			jawaban = new string[]{  "rumah", "bunga","hewan","manusia","pemandangan","tulisan " }; 
+			jawaban = new string[]{  "rumah", "bunga","hewan","manusia","pemandangan","tulisan" }; 
 			nilai = new int[]{32,21,19,11,9,8}; 
 			break;
 		case 53:
@@ -655,7 +655,7 @@ public class pertanyaan : MonoBehaviour {
 			break;
 		case 64:
 			this.soal = "Apa makanan ringan yang biasanya dimakan anak2?";
-			jawaban = new string[]{     "es", "makroni", "agar-agar","coklat","permen","chiki"}; 
+			jawaban = new string[]{     "es", "makroni", "agar-agar","coklat","permen"}; 
 			nilai = new int[]{32,21,18,16,13}; 
 			break;
 		case 65:
@@ -832,8 +832,8 @@ public class pertanyaan : MonoBehaviour {
 
 	/// <summary>
 	/// Called when the player submits a guess. It hides the input and timer, asks whether the guess
-	/// is on the board, and leaves the verdict to jedaLihatJawaban after a pause. It expects
-	/// SubmitJawaban to have run at least once so that strjawaban is set.
+	/// is on the board, and leaves the verdict to jedaLihatJawaban after a pause. strjawaban starts
+	/// empty, so an empty field is judged as a wrong guess.
 	/// </summary>
 	public void lihatJawaban(){
 		

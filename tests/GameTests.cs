@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using com.shephertz.app42.paas.sdk.csharp;
@@ -166,5 +167,50 @@ public class GameTests
     {
         Play("buka babak3final");
         Assert.StartsWith(string.Join(line, "[log] a", "[log] an", "[log] and", "[log] andi"), Play("ketik inputNama andi"));
+    }
+
+    [Fact]
+    public void EveryQuestionOfEachRoundCanBeDrawnAndFillsItsBoard()
+    {
+        foreach (var (scene, questions, lastSlot) in new[] { ("babak1", 30, 7), ("babak2final", 30, 6), ("babak3final", 25, 5) })
+        {
+            var drawn = new HashSet<string>();
+            for (int load = 0; load < 3000 && drawn.Count < questions; load++)
+            {
+                Assert.DoesNotContain("[error]", Play("buka " + scene));
+                Assert.NotNull(Text("txtNilai" + lastSlot));
+                drawn.Add(Text("txtSoal"));
+            }
+            Assert.Equal(questions, drawn.Count);
+        }
+    }
+
+    [Fact]
+    public void AnEmptyGuessCostsOneChanceAndTheInputComesBack()
+    {
+        Play("buka babak1");
+        var shown = Play("pertanyaan.lihatJawaban", "tunggu 8");
+        Assert.Equal("JAWABAN SALAH," + line + "2 kesempatan lagi", Text("txtpetunjukHasilJawaban"));
+        Assert.Contains("inputFolderGameobject trigger TrigerInputJawab", shown);
+    }
+
+    [Fact]
+    public void AnswersAreJudgedAsTheBoardShowsThem()
+    {
+        Draw("babak2final", "Objek yang biasanya dijadikan lukisan?");
+        Play("ketik inputGameobject tulisan", "pertanyaan.lihatJawaban", "tunggu 4");
+        Assert.False(Shown("tutupJawaban6"));
+        Draw("babak3final", "Apa makanan ringan yang biasanya dimakan anak2?");
+        Assert.DoesNotContain("[error]", Play("ketik inputGameobject chiki", "pertanyaan.lihatJawaban", "tunggu 4"));
+        Assert.StartsWith("JAWABAN SALAH", Text("txtpetunjukHasilJawaban"));
+    }
+
+    void Draw(string scene, string question)
+    {
+        int load = 0;
+        do
+            Play("buka " + scene);
+        while (Text("txtSoal") != question && ++load < 3000);
+        Assert.Equal(question, Text("txtSoal"));
     }
 }
