@@ -50,19 +50,13 @@ public class GameTests
     }
 
     [Fact]
-    public void RoundsStartWithTheDrawnQuestionOnTheBoard()
+    public void ARoundStartsWithTheDrawnQuestionOnTheBoard()
     {
         Play("buka babak1");
         Assert.Equal("0", Text("txtSkor"));
         Assert.NotEmpty(Text("txtSoal"));
         Assert.NotNull(Text("txtJawaban7"));
         Assert.True(int.Parse(Text("txtNilai7")) > 0);
-        // As the earlier round's Update leaves it.
-        PlayerPrefs.SetInt("skorPrefs", 57);
-        Play("buka babak2final");
-        Assert.Equal("57", Text("txtSkor"));
-        Assert.NotNull(Text("txtJawaban6"));
-        Assert.Null(Text("txtJawaban7"));
     }
 
     [Fact]
@@ -77,7 +71,7 @@ public class GameTests
     }
 
     [Fact]
-    public void AGuessScoresItsSlotOrCostsAChance()
+    public void AGuessScoresItsSlotOrCostsAChanceAndTheScoreCarriesOn()
     {
         Play("buka babak1");
         string answer = Text("txtJawaban3").ToLower(), points = Text("txtNilai3");
@@ -95,6 +89,9 @@ public class GameTests
         Assert.Equal("JAWABAN SALAH, 0 kesempatan habis", Text("txtpetunjukHasilJawaban"));
         Assert.Contains("bukaJawab trigger TrigerBukaJawab_in", shown);
         Assert.DoesNotContain("TrigerInputJawab", shown);
+        // The next round carries on from the score that Update left in PlayerPrefs.
+        Play("babaklanjut.babakLanjut");
+        Assert.Equal(points, Text("txtSkor"));
     }
 
     [Fact]

@@ -40,7 +40,7 @@ namespace UnityEngine
             set
             {
                 this.value = value;
-                Engine.Show(this, " sprite " + value?.name);
+                Engine.Show(this, " sprite " + value.name);
             }
         }
     }
