@@ -80,6 +80,7 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
         GUI.Label(new Rect((200 + 180), 120, 200, 200), playerScore);
         
         GUI.Label(new Rect(250, 250, 700, 400), errorLable);
+        GUI.Label(new Rect(250, 250, 700, 400), box);
         txt_max = 10;
     }
 
@@ -235,8 +236,8 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
         // throw.
         App42Exception ex = (App42Exception)e;
         int appErrorCode = ex.GetAppErrorCode();
-        // Known App42 codes set box. Any other code puts the full exception into errorLable, which
-        // OnGUI draws.
+        // Known App42 codes set box. Any other code puts the full exception into errorLable. OnGUI
+        // draws both.
         if (appErrorCode == 3002)
         {
             box = "Exception Occurred :" + line + "Game With The Name (" + cons.gameName + ")" + line + " Does Not Exist.";

@@ -857,7 +857,8 @@ public class pertanyaan : MonoBehaviour {
         yield return new WaitForSeconds(4f);
 
 		// The guess is lowercased and must equal a stored answer exactly, including spaces.
-		// Partial or misspelled guesses count as wrong. -1 means no match.
+		// Partial or misspelled guesses count as wrong, and so does an answer already revealed, as
+		// its entry is cleared below. -1 means no match.
 		int pos = System.Array.IndexOf (jawaban, strjawaban.ToLower ());
 
 
@@ -870,6 +871,7 @@ public class pertanyaan : MonoBehaviour {
 			// kesempatanBenar counts the answers still needed. When it reaches 0, jedaMunculInput
 			// shows the reveal prompt instead of bringing the input back.
 			kesempatanBenar = kesempatanBenar -1;
+			jawaban [pos] = null;
 			// pos is the rank of the matched answer. It lifts the covers of that slot's answer and
 			// points, then adds that slot's nilai to the score. For example, pos 2 on question 3
 			// ("model") adds 17.

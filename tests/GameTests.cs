@@ -82,8 +82,10 @@ public class GameTests
         Assert.False(Shown("tutupSkor3"));
         Assert.Equal(points, Text("txtSkor"));
         Assert.Equal("BENAR", Text("txtpetunjukHasilJawaban"));
-        Play("tunggu 4", "ketik inputGameobject salah", "pertanyaan.lihatJawaban", "tunggu 8");
+        // Guessing a revealed answer again scores nothing and costs a chance.
+        Play("tunggu 4", "ketik inputGameobject " + answer, "pertanyaan.lihatJawaban", "tunggu 8");
         Assert.Equal("JAWABAN SALAH," + line + "2 kesempatan lagi", Text("txtpetunjukHasilJawaban"));
+        Assert.Equal(points, Text("txtSkor"));
         Play("ketik inputGameobject salah", "pertanyaan.lihatJawaban", "tunggu 8");
         var shown = Play("ketik inputGameobject salah", "pertanyaan.lihatJawaban", "tunggu 8");
         Assert.Equal("JAWABAN SALAH, 0 kesempatan habis", Text("txtpetunjukHasilJawaban"));
