@@ -937,7 +937,7 @@ public class pertanyaan : MonoBehaviour {
 			Debug.Log("kesempatan "+ kesempatanSalah);
 
 			if (kesempatanSalah > 0) {
-				txtpetunjukHasilJawaban.text = "JAWABAN SALAH,"+ nxtLine+string.Empty + kesempatanSalah + " kesempatan lagi";
+				txtpetunjukHasilJawaban.text = "JAWABAN SALAH,"+ nxtLine + kesempatanSalah + " kesempatan lagi";
 				if (statusMusic == 0){
 					jwb_salah.Play();
 				}else{
@@ -960,7 +960,7 @@ public class pertanyaan : MonoBehaviour {
 		}
 
 		// blangkoin inputfield
-		InputField ObjText = inputGameobject.GetComponent<InputField>() as InputField;
+		InputField ObjText = inputGameobject.GetComponent<InputField>();
 		ObjText.text = string.Empty;	
 
         // The input returns only after another 4 seconds, so the result prompt stays visible
