@@ -119,13 +119,8 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
         Debug.Log("nilai " + skorPref);
 
         userName = "" + userNamePref;
-        // Converts the int score to a double through its string form, for example 250 becomes
-        // 250.0.
-        double value = double.Parse(skorPref.ToString());
-        ScoreBoardService scoreService = null;
-        Constants cons = new Constants();
-
-        scoreService = App42API.BuildScoreBoardService();
+        double value = skorPref;
+        ScoreBoardService scoreService = App42API.BuildScoreBoardService();
 
         // If no name was entered since the last save, the name-correction panel shows for 2
         // seconds and nothing is sent.
@@ -151,11 +146,8 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
 
         userName = "" + userNamePref;
         // Saves a fixed score of 1,000,000,000 instead of the PlayerPrefs value.
-        double value = double.Parse("1000000000");
-        ScoreBoardService scoreService = null;
-        Constants cons = new Constants();
-
-        scoreService = App42API.BuildScoreBoardService();
+        double value = 1000000000;
+        ScoreBoardService scoreService = App42API.BuildScoreBoardService();
 
         if (statusNama == 0)
         {
