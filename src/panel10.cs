@@ -80,7 +80,7 @@ public class panel10 : MonoBehaviour {
         }
         else
         {
-            Debug.Log("Anda Belum Memberikan WaitJawaban");
+            Debug.Log("Anda Belum Memberikan Jawaban");
         }
     }
 
